@@ -38,12 +38,12 @@ public class NetTime
             // Each value is the part after the first '='. A reply with fewer than eight fields, or
             // a field without '=', throws and falls through to the default date.
             string year = date1[1].Split('=')[1];
-            string moon = date1[2].Split('=')[1];
+            string month = date1[2].Split('=')[1];
             string day = date1[3].Split('=')[1];
             string hour = date1[5].Split('=')[1];
             string minute = date1[6].Split('=')[1];
             string second = date1[7].Split('=')[1];
-            dt = DateTime.Parse(year + "-" + moon + "-" + day + " " + hour + ":" + minute + ":" + second); // 转换为标准的日期格式
+            dt = DateTime.Parse(year + "-" + month + "-" + day + " " + hour + ":" + minute + ":" + second); // 转换为标准的日期格式
         }
         catch (WebException webEx)
         {
