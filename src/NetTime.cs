@@ -14,12 +14,12 @@ public class NetTime
     {
 
         WebResponse webreponse = null;
-        WebRequest webclient = null;
+        WebRequest webRequest = null;
         DateTime dt;
         try
         {
-            webclient = WebRequest.Create("http://www.beijing-time.org/time.asp");
-            webreponse = webclient.GetResponse();
+            webRequest = WebRequest.Create("http://www.beijing-time.org/time.asp");
+            webreponse = webRequest.GetResponse();
             string date = string.Empty;
             using (Stream stream = webreponse.GetResponseStream())
             {
@@ -58,8 +58,8 @@ public class NetTime
         {
             if (webreponse != null)
                 webreponse.Close();
-            if (webclient != null)
-                webclient.Abort();
+            if (webRequest != null)
+                webRequest.Abort();
         }
 
         return dt;
