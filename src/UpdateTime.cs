@@ -20,9 +20,7 @@ public class UpdateTime
         st.second = (short)dt.Second;
         st.milliseconds = (short)dt.Millisecond;
 
-        bool rt = SetLocalTime(ref st);
-
-        return rt;
+        return SetLocalTime(ref st);
     }
     [DllImport("Kernel32.dll")]
     private static extern bool SetLocalTime(ref SYSTEMTIME time);
