@@ -45,11 +45,11 @@ public class NetTime
             string second = date1[7].Split('=')[1];
             dt = DateTime.Parse(year + "-" + month + "-" + day + " " + hour + ":" + minute + ":" + second); // 转换为标准的日期格式
         }
-        catch (WebException webEx)
+        catch (WebException)
         {
             dt = DateTime.Parse("2011-1-1"); //如果连接超时则默认为 2011-1-1
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             dt = DateTime.Parse("2011-1-1"); //其他错误也为 该时间
         }
